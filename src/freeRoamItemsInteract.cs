@@ -86,6 +86,8 @@ public class freeRoamItemsInteract : MonoBehaviour
             medKit.SetActive(false);
             megaphone.SetActive(false);
             panel_medKit.SetActive(false);
+            toolbox.SetActive(false);
+            oxygenBottle.SetActive(false);
 
             // Back to (0,0), so the next press shows an item again.
             showCounter.countInteract = 0;
@@ -145,6 +147,8 @@ public class freeRoamItemsInteract : MonoBehaviour
             medKit.SetActive(false);
             megaphone.SetActive(false);
             panel_medKit.SetActive(false);
+            toolbox.SetActive(false);
+            oxygenBottle.SetActive(false);
 
             showCounter.countInteract = 0;
             showCounter.showCount = 0;
@@ -160,7 +164,7 @@ public class freeRoamItemsInteract : MonoBehaviour
             megaphone.SetActive(true);
             box_megaphone.SetActive(true);
 
-            box_fireExt.SetActive(true);
+            box_fireExt.SetActive(false);
             box_fireExt1.SetActive(true);
             box_medKit.SetActive(false);
             medKit.SetActive(false);
@@ -205,6 +209,8 @@ public class freeRoamItemsInteract : MonoBehaviour
             medKit.SetActive(false);
             megaphone.SetActive(false);
             panel_medKit.SetActive(false);
+            toolbox.SetActive(false);
+            oxygenBottle.SetActive(false);
 
             showCounter.countInteract = 0;
             showCounter.showCount = 0;
@@ -263,6 +269,8 @@ public class freeRoamItemsInteract : MonoBehaviour
             medKit.SetActive(false);
             megaphone.SetActive(false);
             panel_medKit.SetActive(false);
+            toolbox.SetActive(false);
+            oxygenBottle.SetActive(false);
 
             showCounter.countInteract = 0;
             showCounter.showCount = 0;
@@ -324,6 +332,7 @@ public class freeRoamItemsInteract : MonoBehaviour
             megaphone.SetActive(false);
             panel_medKit.SetActive(false);
             toolbox.SetActive(false);
+            oxygenBottle.SetActive(false);
 
             showCounter.countInteract = 0;
             showCounter.showCount = 0;

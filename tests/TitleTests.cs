@@ -70,4 +70,94 @@ public class TitleTests : SceneTest
         Assert.True(Hidden(loading.loadingScreenObj));
         Assert.Equal(0, Scene);
     }
+
+    [Fact]
+    public void J04_Menus()
+    {
+        var menu = Add<menuScript>();
+        var freeRoam = Add<freeRoamMenuScript>();
+        (Action show, Action close, GameObject[] buttons, GameObject other, GameObject self)[] menus =
+        {
+            (menu.showMenu, menu.closeMenu, new[] { menu.btn_freeRoam, menu.btn_simulation, menu.btn_simulationTagalog, menu.btn_exit }, menu.btn_otherMenu, menu.gameObject),
+            (freeRoam.showMenu, freeRoam.closeMenu, new[] { freeRoam.btn_gallery, freeRoam.btn_simulation, freeRoam.btn_simulationFil, freeRoam.btn_exit }, freeRoam.btn_otherMenu, freeRoam.gameObject),
+        };
+        foreach (var (show, close, buttons, other, self) in menus)
+        {
+            show();
+            Assert.True(Shown(buttons) && Shown(other) && Hidden(self));
+            self.SetActive(true);
+            close();
+            Assert.True(Hidden(buttons) && Shown(other) && Hidden(self));
+        }
+    }
+
+    [Fact]
+    public void J05_References()
+    {
+        var page = Add<referencesScript>();
+        page.curText.SetActive(true);
+        page.nextText();
+        Assert.True(Hidden(page.curText, page.gameObject) && Shown(page.nxtText, page.btn_next));
+        page.curText.SetActive(true);
+        page.closeText();
+        Assert.True(Hidden(page.curText, page.gameObject));
+
+        var article = Add<showArticle>();
+        article.text29.SetActive(true);
+        article.btn28.SetActive(true);
+        article.showFirstText();
+        Assert.True(Hidden(article.text29, article.btn28) && Shown(article.firstText, article.btn_next));
+    }
+
+    [Fact]
+    public void J06_AircraftTitleScreens()
+    {
+        var title = Add<CloseTitle>();
+        var plane = Add<AirplaneAnimation>();
+        var planeAnimator = plane.gameObject.AddComponent<Animator>();
+        plane.closeTitle = title;
+        title.title.SetActive(true);
+        var navigation = Add<TitleScreenNavigation>();
+        var landing = Add<AirplaneAnimatio>();
+        var landingAnimator = landing.gameObject.AddComponent<Animator>();
+        landing.titleScreenNavigation = navigation;
+        navigation.panel_last.SetActive(true);
+        Frame();
+        title.showAirplane();
+        navigation.showAirplane();
+        Frame();
+        Assert.True(planeAnimator.GetBool("isPlay") && landingAnimator.GetBool("isLanding"));
+        var names = new[] { navigation.panel_airBusName, navigation.panel_piperSenecaName, navigation.panel_choose };
+        var choices = new[] { title.choosePanel, title.airbusButton, title.cessnaButton };
+        var descriptions = new[] { plane.airbusDescription, plane.cessnaDescription };
+        For(0.4f);
+        Assert.True(Hidden(names) && Shown(navigation.panel_last));
+        For(0.2f);
+        Assert.True(Shown(names) && Hidden(navigation.gameObject, navigation.panel_last));
+        Assert.True(Hidden(choices) && Shown(title.title));
+        For(0.5f);
+        Assert.True(Shown(choices) && Hidden(title.title, title.titleDescription, title.gameObject));
+        Assert.True(Hidden(descriptions));
+        For(1.5f);
+        Assert.True(Shown(descriptions));
+
+        var scenes = Add<ScenesManager>();
+        (Action load, int scene)[] loads =
+        {
+            (scenes.loadAirbusGallery, 1), (scenes.loadAirbusSimulation, 2), (scenes.loadCessnaGallery, 3), (scenes.loadCessnaSimulation, 4),
+        };
+        foreach (var (load, scene) in loads)
+        {
+            load();
+            Assert.Equal(scene, Scene);
+        }
+
+        var screen = Add<TitleScreen>();
+        screen.descPanel.SetActive(true);
+        screen.menu();
+        Assert.True(Hidden(screen.gameObject, screen.descPanel) && Shown(screen.prePanel, screen.duringPanel, screen.postPanel));
+        var mode = Add<ModeNavigation>();
+        mode.showDescription();
+        Assert.True(Shown(mode.panelDescription));
+    }
 }
