@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -27,6 +29,23 @@ public abstract class SceneTest
     protected static bool Shown(params GameObject[] objects) => objects.All(o => o.activeSelf);
 
     protected static bool Hidden(params GameObject[] objects) => objects.All(o => !o.activeSelf);
+
+    /// <summary>
+    /// Gives every AudioSource of the component a silent clip of that length.
+    /// </summary>
+    protected static void Clips(Component component, float length)
+    {
+        foreach (var field in Sources(component)) ((AudioSource)field.GetValue(component)).clip = new AudioClip(length);
+    }
+
+    /// <summary>
+    /// The names of the component's AudioSource fields that are playing now.
+    /// </summary>
+    protected static string[] Playing(Component component) =>
+        Sources(component).Where(f => ((AudioSource)f.GetValue(component)).isPlaying).Select(f => f.Name).ToArray();
+
+    static IEnumerable<FieldInfo> Sources(Component component) =>
+        component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(AudioSource));
 
     protected static int Scene => SceneManager.GetActiveScene().buildIndex;
 
