@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -12,7 +13,7 @@ public class WaterLandingTests : SceneTest
     static double[][] Watch(Component controller, params string[] slots)
     {
         var start = Time.time + 3;
-        var changes = slots.Select(_ => new System.Collections.Generic.List<double>()).ToArray();
+        var changes = slots.Select(_ => new List<double>()).ToArray();
         while (Time.time < start + 60)
         {
             Frame();
