@@ -42,8 +42,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Progress rises over frames to 0.9 and holds there while activation is not allowed; the frame
-    /// after it is allowed the load is done and its scene is the active one.
+    /// Progress rises over frames to 0.9 and holds there while activation is not allowed; loads advance
+    /// after coroutines in a frame, so a load allowed by a coroutine is done, its scene active, that frame.
     /// </summary>
     public class AsyncOperation
     {
