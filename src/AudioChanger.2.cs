@@ -50,43 +50,43 @@ public class AudioChanger : MonoBehaviour
     }
 
     /// <summary>
-    /// Each coroutine moves the chain one step. It clears the previous flag and sets its own, after
-    /// 0.5 s for the first two steps and 1 s for the rest.
+    /// Each coroutine moves the chain one step. It clears the previous flag at once, so its clip
+    /// starts only once, and sets its own after 0.5 s for the first two steps and 1 s for the rest.
     /// </summary>
     IEnumerator changeBoolAudio1()
     {
-        yield return new WaitForSeconds(0.5f);
         isPlayerSeated = false;
+        yield return new WaitForSeconds(0.5f);
         isPlayedAudio1 = true;
     }
     IEnumerator changeBoolAudio2()
     {
-        yield return new WaitForSeconds(0.5f);
         isPlayedAudio1 = false;
+        yield return new WaitForSeconds(0.5f);
         isPlayedAudio2 = true;
     }
     IEnumerator changeBoolAudio3()
     {
-        yield return new WaitForSeconds(1f);
         isPlayedAudio2 = false;
+        yield return new WaitForSeconds(1f);
         isPlayedAudio3 = true;
     }
     IEnumerator changeBoolAudio4()
     {
-        yield return new WaitForSeconds(1f);
         isPlayedAudio3 = false;
+        yield return new WaitForSeconds(1f);
         isPlayedAudio4 = true;
     }
     IEnumerator changeBoolAudio5()
     {
-        yield return new WaitForSeconds(1f);
         isPlayedAudio4 = false;
+        yield return new WaitForSeconds(1f);
         isPlayedAudio5 = true;
     }
     IEnumerator changeBoolAudio6()
     {
-        yield return new WaitForSeconds(1f);
         isPlayedAudio5 = false;
+        yield return new WaitForSeconds(1f);
         // Nothing in this class reads isPlayedAudio6, so the chain ends after audio6.
         isPlayedAudio6 = true;
     }

@@ -8,8 +8,9 @@ public class FA_Animation : MonoBehaviour
     public bool toPlay;
     void Update()
     {
-        // Once toPlay is set, fa_Animation plays 12 seconds later. toPlay is never cleared here.
+        // Once toPlay is set, fa_Animation plays 12 seconds later. toPlay is cleared so the wait starts once.
         if(toPlay){
+            toPlay = false;
             StartCoroutine(playAnimation());
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -345,17 +346,19 @@ public class PreFlightTests : SceneTest
         seat.changeSeat();
         Assert.True(seat.playerAnimator.GetBool("isSitting") && seat.faAnimator.GetBool("isWalking") && Hidden(seat.gameObject));
         var order = new List<string>();
+        var begun = new List<float>();
         var start = Time.time;
         while (Time.time < start + 25)
         {
             Frame();
             var playing = Playing(narration);
             Assert.True(playing.Length <= 1);
-            if (playing.Length == 1 && (order.Count == 0 || order[^1] != playing[0])) order.Add(playing[0]);
+            if (playing.Length == 1 && (order.Count == 0 || order[^1] != playing[0])) { order.Add(playing[0]); begun.Add(Time.time); }
             if (Time.time < start + 12) Assert.False(attendant.fa_Animation.isPlaying);
         }
-        Assert.True(attendant.fa_Animation.isPlaying);
+        Assert.True(attendant.fa_Animation.isPlaying && !attendant.toPlay);
         Assert.Equal(new[] { "audio1", "audio2", "audio3", "audio4", "audio5", "audio6" }, order);
+        Assert.All(begun.Skip(1).Zip(begun, (next, last) => next - last), gap => Assert.InRange(gap, 2, 2.1f));
 
         var move = Add<MovingLocation>();
         move.positionTomove.transform.position = new Vector3(1, 2, 3);
