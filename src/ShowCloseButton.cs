@@ -21,7 +21,7 @@ public class showCloseButton : MonoBehaviour
     /// </summary>
     IEnumerator showButton(){
         
-        yield return new WaitForSeconds(7.2f / 1);
+        yield return new WaitForSeconds(7.2f);
         btn_closeButton.SetActive(true);
         this.gameObject.SetActive(false);
         
