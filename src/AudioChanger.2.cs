@@ -12,9 +12,6 @@ public class AudioChanger : MonoBehaviour
     /// </summary>
     void Update()
     {
-        // Every flag is compared to choice, which is always true.
-        bool choice = true;
-
         // Only the first matching branch runs each frame, so an earlier stage wins while its flag
         // is still set.
         if (isPlayerSeated)
@@ -22,27 +19,27 @@ public class AudioChanger : MonoBehaviour
             audio1.Play();
             StartCoroutine(changeBoolAudio1());
         }
-        else if (!audio1.isPlaying & isPlayedAudio1 == choice)
+        else if (!audio1.isPlaying & isPlayedAudio1)
         {
             audio2.Play();
             StartCoroutine(changeBoolAudio2());
         }
-        else if (!audio2.isPlaying & isPlayedAudio2 == choice)
+        else if (!audio2.isPlaying & isPlayedAudio2)
         {
             audio3.Play();
             StartCoroutine(changeBoolAudio3());
         }
-        else if (!audio3.isPlaying & isPlayedAudio3 == choice)
+        else if (!audio3.isPlaying & isPlayedAudio3)
         {
             audio4.Play();
             StartCoroutine(changeBoolAudio4());
         }
-        else if (!audio4.isPlaying & isPlayedAudio4 == choice)
+        else if (!audio4.isPlaying & isPlayedAudio4)
         {
             audio5.Play();
             StartCoroutine(changeBoolAudio5());
         }
-        else if (!audio5.isPlaying & isPlayedAudio5 == choice)
+        else if (!audio5.isPlaying & isPlayedAudio5)
         {
             audio6.Play();
             StartCoroutine(changeBoolAudio6());
