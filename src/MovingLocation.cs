@@ -9,8 +9,7 @@ public class MovingLocation : MonoBehaviour{
     /// once.
     /// </summary>
     public void moveTo14thRow(){
-        player.transform.position =  new Vector3(
-                positionTomove.transform.position.x,positionTomove.transform.position.y, positionTomove.transform.position.z);
+        player.transform.position = positionTomove.transform.position;
 
         this.gameObject.SetActive(false);
 

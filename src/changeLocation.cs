@@ -11,8 +11,7 @@ public class changeLocation : MonoBehaviour
     
     public void playerChangeLocation()
     {
-        player.transform.position = new Vector3(location.transform.position.x, location.transform.position.y,
-            location.transform.position.z);
+        player.transform.position = location.transform.position;
     }
     
     /// <summary>
@@ -20,14 +19,14 @@ public class changeLocation : MonoBehaviour
     /// </summary>
     public void toInsideLavatoryLocation()
     {
-        player.transform.position = new Vector3(location.transform.position.x, location.transform.position.y, location.transform.position.z);
+        player.transform.position = location.transform.position;
         realMenu.SetActive(false);
         lavMenu.SetActive(true);
     }
     
     public void toOutsideLavatoryLocation()
     {
-        player.transform.position = new Vector3(location.transform.position.x, location.transform.position.y, location.transform.position.z);
+        player.transform.position = location.transform.position;
         realMenu.SetActive(true);
         lavMenu.SetActive(false);
     }
